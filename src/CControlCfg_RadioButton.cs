@@ -1,0 +1,55 @@
+using System.Drawing;
+using Telviro.Common.Base.Utils;
+
+namespace Telviro.Common.CommonControls.Config
+{
+    /// <summary>
+    /// ラジオボタン
+    /// </summary>
+    public class CControlCfg_RadioButton : CControlCfg_LabeledAligned
+    {
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="i_sName">名称</param>
+        /// <param name="i_bEnabled">使用可(SetEnableとは別物)</param>
+        /// <param name="i_bVisible">表示するか</param>
+        /// <param name="i_nLocationX">配置位置X</param>
+        /// <param name="i_nLocationY">配置位置Y</param>
+        /// <param name="i_nSizeW">幅</param>
+        /// <param name="i_nSizeH">高さ</param>
+        /// <param name="i_sDescription">ヘルプ表示用の文字列</param>
+        /// <param name="i_sLabel">ラベル</param>
+        /// <param name="i_eLabelAlignment">ラベルのアライメント</param>
+        public CControlCfg_RadioButton(string i_sName, bool i_bEnabled, bool i_bVisible,
+                                       int i_nLocationX, int i_nLocationY, int i_nSizeW, int i_nSizeH,
+                                       string i_sDescription, string i_sLabel, ContentAlignment i_eLabelAlignment)
+            : base(i_sName, i_bEnabled, i_bVisible,
+                   i_nLocationX, i_nLocationY, i_nSizeW, i_nSizeH,
+                   i_sDescription, i_sLabel, i_eLabelAlignment)
+        {
+        }
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="i_oConfig">コンフィグデータ</param>
+        /// <param name="i_bEnabled">使用可(SetEnableとは別物)</param>
+        /// <param name="i_bVisible">表示するか</param>
+        /// <param name="i_nLocationX">配置位置X</param>
+        /// <param name="i_nLocationY">配置位置Y</param>
+        /// <param name="i_nSizeW">幅</param>
+        /// <param name="i_nSizeH">高さ</param>        
+        /// <param name="i_sDescription">ヘルプ表示用の文字列</param>
+        /// <param name="i_sLabel">ラベル</param>
+        /// <param name="i_eLabelAlignment">ラベルのアライメント</param>
+        public CControlCfg_RadioButton(CXMLConfigEx i_oConfig, bool i_bEnabled, bool i_bVisible,
+                                       int i_nLocationX, int i_nLocationY, int i_nSizeW, int i_nSizeH,
+                                       string i_sDescription, string i_sLabel, ContentAlignment i_eLabelAlignment)
+            : base(i_oConfig, i_bEnabled, i_bVisible,
+                   i_nLocationX, i_nLocationY, i_nSizeW, i_nSizeH,
+                   i_sDescription, i_sLabel, i_eLabelAlignment)
+        {
+        }
+    }
+}
