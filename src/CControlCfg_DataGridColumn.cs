@@ -143,7 +143,9 @@ namespace Telviro.Common.CommonControls.Config
 
             //属性
             AppendAttribute(rootNode, "name", m_sName);
-            // name and visible are attributes; the other settings are child nodes.
+            // name, enabled and visible are attributes, as p_bEnabled and p_bVisible read them;
+            // the other settings are child nodes.
+            AppendAttribute(rootNode, "enabled", m_bEnabled.ToString());
             AppendAttribute(rootNode, "visible", m_bVisible.ToString());
 
             //テキストノード
@@ -156,7 +158,6 @@ namespace Telviro.Common.CommonControls.Config
             // m_sLabel itself is overwritten, p_sLabel's default changes too; e.g. "Amount..."
             // becomes "Amount".
             AppendNode(rootNode, "label", m_sLabel);
-            AppendNode(rootNode, "enabled", m_bEnabled.ToString());
             AppendNode(rootNode, "sizew", m_nSizeW.ToString());
             AppendNode(rootNode, "nulltext", m_sNullText);
             // Enum name text such as "Right"; p_eColumnAlign reads it back by its position in

@@ -226,8 +226,8 @@ namespace Telviro.Common.CommonControls.Config
 			get
 			{
 				// This overload writes through an out parameter, replacing the stored default on
-				// each read; true is passed as the fallback value.
-				m_oConfig.GetYesNo_Optional("showtabpagecontrol", out m_bShowTabPageControl, true);  
+				// each read; the coded value is passed as the fallback value.
+				m_oConfig.GetYesNo_Optional("showtabpagecontrol", out m_bShowTabPageControl, m_bShowTabPageControl);  
 			    return(m_bShowTabPageControl);
 			}
 		}

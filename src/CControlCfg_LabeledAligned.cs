@@ -114,12 +114,12 @@ namespace Telviro.Common.CommonControls.Config
 			get
 			{
                 // The configured text is matched against the enum names, so "MiddleCenter" is
-                // accepted.
-                int i = m_oConfig.GetIndexFromList_Optional("label/@alignment", System.Enum.GetNames(typeof (ContentAlignment)), (int)m_eLabelAlignment);
-                // The index found is cast straight to ContentAlignment, but the enum values are
-                // bit flags (TopLeft 1, TopCenter 2, TopRight 4), not list positions, so a list
-                // position of 1 becomes TopCenter rather than the second name.
-                return (ContentAlignment) i;
+                // accepted. The enum values are bit flags (TopLeft 1, TopCenter 2, TopRight 4), so
+                // the position found is mapped to the value at that position; the coded alignment's
+                // position is the fallback.
+                System.Array aValues = System.Enum.GetValues(typeof (ContentAlignment));
+                int i = m_oConfig.GetIndexFromList_Optional("label/@alignment", System.Enum.GetNames(typeof (ContentAlignment)), System.Array.IndexOf(aValues, m_eLabelAlignment));
+                return (ContentAlignment) aValues.GetValue(i);
 
 	        }
 		}

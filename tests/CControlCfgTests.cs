@@ -89,6 +89,22 @@ namespace Telviro.Common.CommonControls.Config.Tests
 		}
 
 		[Fact]
+		public void LabelAlignment_IsReadByNameWithTheCodedAlignmentAsFallback()
+		{
+			CControlCfg_CheckBox oCheckBox = new CControlCfg_CheckBox(Config("<control><label alignment='MiddleCenter'/></control>"),
+				true, true, 0, 0, 50, 20, "", "Active", ContentAlignment.BottomRight);
+			Assert.Equal(ContentAlignment.MiddleCenter, oCheckBox.p_eLabelAlignment);
+
+			CControlCfg_RadioButton oMissing = new CControlCfg_RadioButton(Config("<control/>"),
+				true, true, 0, 0, 50, 20, "", "Yes", ContentAlignment.BottomRight);
+			Assert.Equal(ContentAlignment.BottomRight, oMissing.p_eLabelAlignment);
+
+			CControlCfg_RadioButton oUnknown = new CControlCfg_RadioButton(Config("<control><label alignment='Sideways'/></control>"),
+				true, true, 0, 0, 50, 20, "", "No", ContentAlignment.TopCenter);
+			Assert.Equal(ContentAlignment.TopCenter, oUnknown.p_eLabelAlignment);
+		}
+
+		[Fact]
 		public void DataGrid_DumpsItsColumnsInOrderAndAColumnReadsBackFromItsNode()
 		{
 			CControlCfg_DataGrid oGrid = new CControlCfg_DataGrid("grdOrders", true, true, 0, 0, 400, 300, "", "Date DESC");
@@ -107,10 +123,12 @@ namespace Telviro.Common.CommonControls.Config.Tests
 				Assert.Equal(i.ToString(), Value(oColumns[i], "@index"));
 			}
 			Assert.Equal("Amount", Value(oColumns[1], "label"));
+			Assert.Equal("False", Value(oColumns[1], "@enabled"));
 
 			CControlCfg_DataGridColumn oColumn = new CControlCfg_DataGridColumn(
 				new CXMLConfigEx(oColumns[1]), true, false, 10, "", "", 9, HorizontalAlignment.Left, "Coded", false);
 			Assert.Equal(1, oColumn.p_nIndex);
+			Assert.False(oColumn.p_bEnabled);
 			Assert.True(oColumn.p_bVisible);
 			Assert.Equal(70, oColumn.p_nSizeW);
 			Assert.Equal("n/a", oColumn.p_sNullText);
@@ -141,6 +159,7 @@ namespace Telviro.Common.CommonControls.Config.Tests
 			Assert.Equal(Color.Blue, oForm.p_oAdvControlFocusMode_ForeColor);
 			Assert.Equal(Color.Green, oForm.p_oAdvControlFocusMode_BackColor);
 			Assert.Equal(Color.Yellow, oForm.p_oAdvControlFocusMode_SelectionColor);
+			Assert.False(oForm.p_bShowTabPageControl);
 		}
 	}
 }
