@@ -119,8 +119,8 @@ namespace Telviro.Common.CommonControls.Config
 			bool i_bVisible,
 			string i_sDescription) : base(i_oConfig)
 		{
-			// This constructor never sets m_sName, so p_sName and the dumped "name" attribute stay
-			// null for objects built from a configuration.
+			// The name is the configuration node's "name" attribute, as the dump writes it.
+			m_sName = i_oConfig.GetString_Optional("@name", null);
 			m_bEnabled = i_bEnabled;
 			m_bVisible = i_bVisible;
 			m_sDescription = i_sDescription;

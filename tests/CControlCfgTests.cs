@@ -70,9 +70,10 @@ namespace Telviro.Common.CommonControls.Config.Tests
 		public void Read_ConfiguredValuesWinAndMissingOnesFallBackToTheCodedDefaults()
 		{
 			CXMLConfigEx oConfig = Config(
-				"<control enabled='no'><location x='5'/><label width='90'>Configured</label><disabledictionary>True</disabledictionary></control>");
+				"<control name='txtConfigured' enabled='no'><location x='5'/><label width='90'>Configured</label><disabledictionary>True</disabledictionary></control>");
 			CControlCfg_Edit oEdit = new CControlCfg_Edit(oConfig, true, true, 10, 20, 200, 24, "Coded description", "Coded", 80, false);
 
+			Assert.Equal("txtConfigured", oEdit.p_sName);
 			Assert.False(oEdit.p_bEnabled);
 			Assert.True(oEdit.p_bVisible);
 			Assert.Equal(5, oEdit.p_nLocationX);
@@ -86,6 +87,7 @@ namespace Telviro.Common.CommonControls.Config.Tests
 
 			// The dump stays that of the coded defaults.
 			Assert.Equal("80", Value(oEdit.DumpConfigToXml(), "control/label/@width"));
+			Assert.Equal("txtConfigured", Value(oEdit.DumpConfigToXml(), "control/@name"));
 		}
 
 		[Fact]
