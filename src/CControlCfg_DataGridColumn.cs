@@ -163,6 +163,7 @@ namespace Telviro.Common.CommonControls.Config
             // Enum name text such as "Right"; p_eColumnAlign reads it back by its position in
             // Enum.GetNames, which matches the enum values 0, 1, 2 of HorizontalAlignment.
             AppendNode(rootNode, "columnalign", m_eColumnAlign.ToString());
+            AppendNode(rootNode, "disabledictionary", m_bDisableDictionary.ToString());
             return doc;
         }
     }

@@ -127,9 +127,10 @@ namespace Telviro.Common.CommonControls.Config
 		{
 			CUfxAssert.StringNotEmpty(i_sPath);
 			
-			// The path is inserted into the XPath as is, so a path holding a single quote breaks
-			// the expression. Example: path "File/Exit" gives item[@path='File/Exit']/@visible.
-			return (m_oConfig.GetYesNo_Optional(string.Format("item[@path='{0}']/@visible", i_sPath), (bool)m_htItems[i_sPath]));
+			// The path is quoted with the quote it does not hold, so a path such as "Help/What's new"
+			// gives item[@path="Help/What's new"]/@visible.
+			char cQuote = i_sPath.IndexOf('\'') < 0 ? '\'' : '"';
+			return (m_oConfig.GetYesNo_Optional(string.Format("item[@path={1}{0}{1}]/@visible", i_sPath, cQuote), (bool)m_htItems[i_sPath]));
 		}
 		#endregion
 	}

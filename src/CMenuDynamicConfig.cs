@@ -46,7 +46,7 @@ namespace Telviro.Common.CommonControls.Config
             // A null config adds nothing; the assert only reports it.
             if (i_oMenuConfig == null)
             {
-                CUfxAssert.IsNotNull("AddAll: i_oMenuConfig == null");
+                CUfxAssert.IsNotNull(i_oMenuConfig);
                 return;
             }
             // Nodes are shared, not copied, between the two configs; they are immutable apart from
