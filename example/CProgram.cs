@@ -41,7 +41,7 @@ namespace ControlConfigExample
 
 			Console.WriteLine();
 			Console.WriteLine("Coded defaults of the control:");
-			Console.WriteLine(new CControlCfg_Edit("txtCustomer", true, true, 10, 10, 200, 24, "Name of the customer", "Customer", 80, false).DumpConfigToString());
+			Console.WriteLine(oEdit.DumpConfigToString());
 
 			// Every menu item is visible unless the configuration says otherwise.
 			Hashtable htItems = new Hashtable();
