@@ -61,7 +61,7 @@ namespace Telviro.Common.CommonControls.Config
 		{
 			// Keys are copied from m_htItems, so the result has the same items with their
 			// configured visibility.
-			Hashtable m_htVisibleItems = new Hashtable();
+			Hashtable htVisibleItems = new Hashtable();
 			
 			foreach(DictionaryEntry oItem in m_htItems)
 			{				
@@ -69,10 +69,10 @@ namespace Telviro.Common.CommonControls.Config
 				// A path missing from the configuration keeps its default from m_htItems.
 				bool bVisible = IsVisible(sMenuPath);
 				
-				m_htVisibleItems[sMenuPath] = bVisible;
+				htVisibleItems[sMenuPath] = bVisible;
 			}
 			
-			return m_htVisibleItems;
+			return htVisibleItems;
 		}
 		
 		/// <summary>
