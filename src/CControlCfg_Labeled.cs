@@ -129,7 +129,7 @@ namespace Telviro.Common.CommonControls.Config
 			CUfxAssert.IsNotNull(oRoot);
 			// A null label gives an empty "label" element, which still lets derived dumps attach
 			// alignment or width to it.
-			XmlNode oLabel = AppendNode(oRoot, "label", m_sLabel);
+			AppendNode(oRoot, "label", m_sLabel);
 
 			return(oDoc);
 		}

@@ -46,10 +46,9 @@ namespace Telviro.Common.CommonControls.Config
             // in the merged result.
             foreach (CElement oElem in m_alDynamicMenuConfigSources)
             {
-                CMenuDynamicConfig oTmp = oElem.GetDynamicMenuConfig();
                 // Each source returns a fresh config; AddAll copies its nodes into the combined
                 // menu.
-                oMenu.AddAll(oTmp);
+                oMenu.AddAll(oElem.GetDynamicMenuConfig());
             }
             return oMenu;
         }
